@@ -330,9 +330,9 @@ namespace ReportManager.Functions.Forms
                                 promotion += listExamin[n].Promotion;
                             }
                         }
-                        string strPrice, strPromotion;
-                        FunctionCommon.ModifyNumber(price.ToString(), out strPrice);
-                        FunctionCommon.ModifyNumber(promotion.ToString(), out strPromotion);
+                        string strPrice = "", strPromotion = "";
+                        FunctionCommon.ModifyNumber(price.ToString(), ref strPrice);
+                        FunctionCommon.ModifyNumber(promotion.ToString(), ref strPromotion);
 
                         IList<Receipt_ExpenseEntity> listReceipt = null;
                         listReceipt = busServices.SelectAllReceipt_Expense_ByIdPatient(ent.PatientID);
@@ -345,16 +345,16 @@ namespace ReportManager.Functions.Forms
                                 valuePromotion += listReceipt[k].Promotion;
                             }
                         }
-                        string strValuePromotion, strValueReceipt;
-                        FunctionCommon.ModifyNumber(valuePromotion.ToString(), out strValuePromotion);
-                        FunctionCommon.ModifyNumber(valueReceipt.ToString(), out strValueReceipt);
+                        string strValuePromotion = "", strValueReceipt = "";
+                        FunctionCommon.ModifyNumber(valuePromotion.ToString(), ref strValuePromotion);
+                        FunctionCommon.ModifyNumber(valueReceipt.ToString(), ref strValueReceipt);
                         decimal remainValue = 0;
                         // Balance = charges - receipts - receipt discounts - exam discounts; e.g.
                         // 500000 - 300000 - 50000 - 0 = 150000. A negative result, an overpayment,
                         // is still listed because only zero is excluded.
                         remainValue = price - valueReceipt - valuePromotion - promotion;
-                        string remainStr;
-                        FunctionCommon.ModifyNumber(remainValue.ToString(), out remainStr);
+                        string remainStr = "";
+                        FunctionCommon.ModifyNumber(remainValue.ToString(), ref remainStr);
                         // The row number counts every patient that passes the date filter,
                         // including settled ones not shown, so the numbering in the report can
                         // skip values.
@@ -393,12 +393,12 @@ namespace ReportManager.Functions.Forms
                     }
 
                 }
-                string strTotalAmount, strTotalReceipt, strTotalRemainValue, strTotalPromotion, strTotalRevenueExpenditure;
-                FunctionCommon.ModifyNumber(numberTotalAmount.ToString(), out strTotalAmount);
-                FunctionCommon.ModifyNumber(numberTotalReceipt.ToString(), out strTotalReceipt);
-                FunctionCommon.ModifyNumber(numberTotalPromotion.ToString(), out strTotalPromotion);
-                FunctionCommon.ModifyNumber(numberTotalRevenueExpenditure.ToString(), out strTotalRevenueExpenditure);
-                FunctionCommon.ModifyNumber(numberTotalRemainValue.ToString(), out strTotalRemainValue);
+                string strTotalAmount = "", strTotalReceipt = "", strTotalRemainValue = "", strTotalPromotion = "", strTotalRevenueExpenditure = "";
+                FunctionCommon.ModifyNumber(numberTotalAmount.ToString(), ref strTotalAmount);
+                FunctionCommon.ModifyNumber(numberTotalReceipt.ToString(), ref strTotalReceipt);
+                FunctionCommon.ModifyNumber(numberTotalPromotion.ToString(), ref strTotalPromotion);
+                FunctionCommon.ModifyNumber(numberTotalRevenueExpenditure.ToString(), ref strTotalRevenueExpenditure);
+                FunctionCommon.ModifyNumber(numberTotalRemainValue.ToString(), ref strTotalRemainValue);
 
                 // The summary row is omitted when the total balance is zero, which can also happen
                 // when positive and negative balances cancel out.
@@ -466,9 +466,9 @@ namespace ReportManager.Functions.Forms
                                     promotion_ = promotion_ + listExamin[j].Promotion;
                                 }
                             }
-                            string strPrice_, strPromotion_;
-                            FunctionCommon.ModifyNumber(price_.ToString(), out strPrice_);
-                            FunctionCommon.ModifyNumber(promotion_.ToString(), out strPromotion_);
+                            string strPrice_ = "", strPromotion_ = "";
+                            FunctionCommon.ModifyNumber(price_.ToString(), ref strPrice_);
+                            FunctionCommon.ModifyNumber(promotion_.ToString(), ref strPromotion_);
 
                             IList<Receipt_ExpenseEntity> lisReceipt = null;
                             lisReceipt = busPatientServices.SelectAllReceipt_Expense_ByIdPatient(ent.PatientID);
@@ -481,13 +481,13 @@ namespace ReportManager.Functions.Forms
                                     valuePromotion_ = valuePromotion_ + lisReceipt[j].Promotion;
                                 }
                             }
-                            string strValuePromotion_, strValueReceipt_;
-                            FunctionCommon.ModifyNumber(valuePromotion_.ToString(), out strValuePromotion_);
-                            FunctionCommon.ModifyNumber(valueReceipt_.ToString(), out strValueReceipt_);
+                            string strValuePromotion_ = "", strValueReceipt_ = "";
+                            FunctionCommon.ModifyNumber(valuePromotion_.ToString(), ref strValuePromotion_);
+                            FunctionCommon.ModifyNumber(valueReceipt_.ToString(), ref strValueReceipt_);
                             decimal remainValue = 0;
                             remainValue = price_ - valueReceipt_ - valuePromotion_ - promotion_;
-                            string remainStr;
-                            FunctionCommon.ModifyNumber(remainValue.ToString(), out remainStr);
+                            string remainStr = "";
+                            FunctionCommon.ModifyNumber(remainValue.ToString(), ref remainStr);
                             if (remainValue != 0)
                             {
                                 // The row number here is the zero-based list index, counting
@@ -508,12 +508,12 @@ namespace ReportManager.Functions.Forms
 
                         }
                     }
-                    string strTotalAmount_, strTotalReceipt_, strTotalRemainValue_, strTotalPromotion_, strTotalRevenueExpenditure_;
-                    FunctionCommon.ModifyNumber(totalAmount__.ToString(), out strTotalAmount_);
-                    FunctionCommon.ModifyNumber(totalReceipt_.ToString(), out strTotalReceipt_);
-                    FunctionCommon.ModifyNumber(totalPromotion_.ToString(), out strTotalPromotion_);
-                    FunctionCommon.ModifyNumber(totalRevenueExpenditure_.ToString(), out strTotalRevenueExpenditure_);
-                    FunctionCommon.ModifyNumber(totalRemainValue_.ToString(), out strTotalRemainValue_);
+                    string strTotalAmount_ = "", strTotalReceipt_ = "", strTotalRemainValue_ = "", strTotalPromotion_ = "", strTotalRevenueExpenditure_ = "";
+                    FunctionCommon.ModifyNumber(totalAmount__.ToString(), ref strTotalAmount_);
+                    FunctionCommon.ModifyNumber(totalReceipt_.ToString(), ref strTotalReceipt_);
+                    FunctionCommon.ModifyNumber(totalPromotion_.ToString(), ref strTotalPromotion_);
+                    FunctionCommon.ModifyNumber(totalRevenueExpenditure_.ToString(), ref strTotalRevenueExpenditure_);
+                    FunctionCommon.ModifyNumber(totalRemainValue_.ToString(), ref strTotalRemainValue_);
                     if (totalRemainValue_ != 0)
                     {
                         ds.tb_Summary.Addtb_SummaryRow(strTotalAmount_,

@@ -13,6 +13,7 @@ using ReportManager.Functions.Forms.PatientListReport;
 using ReportManager.Functions.Forms.EmployeeListReport;
 using ReportManager.Functions.Forms.SalaryEmployee;
 using ReportManager.Functions.Forms.ActEmployeeListReport;
+using ReportManager.Functions.Forms.Reports;
 
 namespace ReportManager.Functions.Forms
 {
