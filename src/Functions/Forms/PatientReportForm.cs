@@ -205,8 +205,9 @@ namespace ReportManager.Functions.Forms
                     }
                 }
 
-                // Either bound may still be -1 here when its box was left empty.
-                if (fromOld > toOld)
+                // Either bound may still be -1 here when its box was left empty; an empty upper
+                // bound sets no limit, so only two given bounds are compared.
+                if (toOld >= 0 && fromOld > toOld)
                 {
                     MessageBox.Show("'Từ tuổi' phải nhỏ hơn 'Đến tuổi'", "Đa Khoa Số", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

@@ -359,7 +359,6 @@ namespace ReportManager.Functions.Forms
                         // including settled ones not shown, so the numbering in the report can
                         // skip values.
                         i += 1;
-                        flagEmpty = true;
                         // Dates at or below MinValue + 2 days are treated as unset and print
                         // blank.
                         strFirstTime = ent.FirstTime > DateTime.MinValue.AddDays(2) ? ent.FirstTime.ToString("dd-MM-yyyy") : "";
@@ -371,9 +370,8 @@ namespace ReportManager.Functions.Forms
                             ds.tb_Patient.Addtb_PatientRow(i.ToString(), ent.PatientID.IntIdToString(),
                                 ent.FirstName + " " + ent.LastName, ent.Address, ent.PhoneNumber, strFirstTime,
                                  strEndTime, strPrice, strValueReceipt, remainStr, strPromotion, strValuePromotion);
+                            flagEmpty = true;
                         }
-                        else
-                            flagEmpty = false;
                         if (remainValue != 0)
                         {
                             numberTotalAmount = numberTotalAmount + price;

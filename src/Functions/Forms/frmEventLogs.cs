@@ -187,7 +187,7 @@ namespace ReportManager.Functions.Forms
 
                 IList<LogEntity> lstLogs = new List<LogEntity>();
 
-                // When chkDate is unchecked no query runs and the list stays empty.
+                // When chkDate is unchecked every log is listed, as in the module's other reports.
                 if (this.chkDate.Checked)
                 {
                     if (this.dtFromDate.Value != null && this.dtToDate.Value != null)
@@ -198,6 +198,10 @@ namespace ReportManager.Functions.Forms
                     {
                         lstLogs = bus.SelectAllLog();
                     }
+                }
+                else
+                {
+                    lstLogs = bus.SelectAllLog();
                 }
 
                 if (lstLogs.Count != 0)

@@ -430,6 +430,8 @@ namespace ReportManager.Functions.Forms
                 
                 MaterialsEntity materialEntity = cboMaterialLaboSearch.SelectedValue as MaterialsEntity;
                 SupplierEntity supplierEntity = cboLaboSearch.SelectedValue as SupplierEntity;
+                // A supplier with no linked materials leaves the material combo unbound: all materials.
+                if (materialEntity == null && supplierEntity.Id != 0) materialEntity = new MaterialsEntity();
 
                 if (chkDate.Checked == true)
                 {

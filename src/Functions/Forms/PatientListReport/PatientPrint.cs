@@ -236,7 +236,7 @@ namespace ReportManager.Functions.Forms.PatientListReport
                     if (pa_list[i].Day =="")ngay = "";
                     else ngay = "/";
 
-                    if (pa_list[i].Month == "") ngay = "";
+                    if (pa_list[i].Month == "") thang = "";
                     else thang = "/";
 
                     paSet.Patient.AddPatientRow(

@@ -210,7 +210,7 @@ namespace ReportManager.Functions.Forms.SalaryEmployee
                 {
                     // Salary
                     salary = entityServices.SelectSalaryById_Month_Year(employee[i], month, year);
-                    if (salary != null) Salary = Convert.ToString(salary.SallaryTotal);
+                    Salary = salary != null ? Convert.ToString(salary.SallaryTotal) : "0";
                     FunctionCommon.ModifyNumber(Salary, ref Salary);
 
                     PayStatus = Pay(payroll.IsPay);                    
