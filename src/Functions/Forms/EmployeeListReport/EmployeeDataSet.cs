@@ -1,0 +1,70 @@
+using ReportManager.DataSet;
+
+namespace ReportManager.Functions.Forms.EmployeeListReport
+{
+    /// <summary>
+    /// Data of the staff list report: the print date, the clinic, and the employees.
+    /// </summary>
+    public class EmployeeDataSet : global::System.Data.DataSet
+    {
+        public EmployeeDataSet()
+            : base("EmployeeDataSet")
+        {
+            DateCreate = new DateCreateDataTable();
+            Clinic = new ClinicDataTable();
+            Employee = new EmployeeDataTable();
+            Tables.Add(DateCreate);
+            Tables.Add(Clinic);
+            Tables.Add(Employee);
+        }
+
+        public DateCreateDataTable DateCreate { get; }
+        public ClinicDataTable Clinic { get; }
+        public EmployeeDataTable Employee { get; }
+
+        public class DateCreateDataTable : ReportTable
+        {
+            public DateCreateDataTable()
+                : base("DateCreate", "Day", "Month", "Year")
+            {
+            }
+
+            public void AddDateCreateRow(string day, string month, string year)
+            {
+                AddValues(day, month, year);
+            }
+        }
+
+        public class ClinicDataTable : ReportTable
+        {
+            public ClinicDataTable()
+                : base("Clinic", "Logo", "Address", "PhoneNumber", "Fax", "Email", "WebSite", "ClinicName")
+            {
+                SetType("Logo", typeof(byte[]));
+            }
+
+            public void AddClinicRow(byte[] logo, string address, string phoneNumber, string fax, string email,
+                string webSite, string clinicName)
+            {
+                AddValues(logo, address, phoneNumber, fax, email, webSite, clinicName);
+            }
+        }
+
+        public class EmployeeDataTable : ReportTable
+        {
+            public EmployeeDataTable()
+                : base("Employee", "EmployeeID", "FullName", "Birthday", "IdentityCard", "Address", "Phone",
+                    "MobiPhone", "GroupName", "STT", "DateJoin", "Sex")
+            {
+            }
+
+            public void AddEmployeeRow(string employeeID, string fullName, string birthday, string identityCard,
+                string address, string phone, string mobiPhone, string groupName, string stt, string dateJoin,
+                string sex)
+            {
+                AddValues(employeeID, fullName, birthday, identityCard, address, phone, mobiPhone, groupName, stt,
+                    dateJoin, sex);
+            }
+        }
+    }
+}
