@@ -1,0 +1,180 @@
+// Test helper: runs a test on a UI thread of its own, with the stand-in server on the test data
+// and the stand-in host over the ReportManager assembly, joined as the example host joins them.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using BaseImplementModule.Commons;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using ISevicesLib.Factories.ImplementFactories;
+using SupportLibrary.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ReportManager.Tests
+{
+    public sealed class Harness
+    {
+        public PluginModule Module { get; private set; }
+
+        public Form Main { get; private set; }
+
+        /// <summary>
+        /// The texts the module's message boxes would have shown, in order.
+        /// </summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        /// <summary>
+        /// Loads tests/test-data.xml, changed first by vary when given, into the stand-in server,
+        /// starts the module in a main window and runs the test; every window is closed after.
+        /// </summary>
+        public static void Run(Action<Harness> test, Func<string, string> vary = null)
+        {
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                string file = Path.GetTempFileName();
+                try
+                {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    string xml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-data.xml"));
+                    File.WriteAllText(file, vary == null ? xml : vary(xml));
+                    ClinicData.Load(file);
+                    Harness h = new Harness();
+                    ExMessageBox.Intercept = text => { h.Messages.Add(text); return DialogResult.OK; };
+                    try
+                    {
+                        h.Main = new Form();
+                        h.Main.Size = new System.Drawing.Size(1150, 800);
+                        h.Module = new PluginModule(typeof(FormSpaceHolder).Assembly);
+                        h.Module.SpaceHolder.Dock = DockStyle.Fill;
+                        h.Main.Controls.Add(h.Module.SpaceHolder);
+                        h.Main.Show();
+                        h.Pump();
+                        test(h);
+                    }
+                    finally
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            form.Dispose();
+                        }
+                        ExMessageBox.Intercept = null;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+            {
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Handles pending window messages, then keeps on until the condition holds (fails after
+        /// ten seconds).
+        /// </summary>
+        public void Pump(Func<bool> until = null)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                if (until == null || until())
+                {
+                    return;
+                }
+                Thread.Sleep(10);
+            }
+            while (watch.ElapsedMilliseconds < 10000);
+            throw new TimeoutException("The condition did not hold in time.");
+        }
+
+        /// <summary>
+        /// The open window of that type, once it has loaded.
+        /// </summary>
+        public T Window<T>() where T : Form
+        {
+            T form = null;
+            Pump(() => (form = Application.OpenForms.OfType<T>().LastOrDefault()) != null && form.Visible);
+            Pump();
+            return form;
+        }
+
+        /// <summary>
+        /// A field of the module's code (a form's control, usually), read by its name.
+        /// </summary>
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Clicks the named button of a form and handles the messages that follow.
+        /// </summary>
+        public void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+            Pump();
+        }
+
+        /// <summary>
+        /// The table that the form's report viewer was given, in the DataSet the form filled.
+        /// </summary>
+        public static DataTable Table(Control form, string table)
+        {
+            CrystalReportViewer viewer = Find<CrystalReportViewer>(form).Single();
+            ReportDocument report = (ReportDocument)viewer.ReportSource;
+            return report.DataSource.Tables[table];
+        }
+
+        /// <summary>
+        /// One column of a table, row by row.
+        /// </summary>
+        public static List<string> Column(DataTable table, string column)
+        {
+            return table.Rows.Cast<DataRow>().Select(row => Convert.ToString(row[column])).ToList();
+        }
+
+        public static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T)
+                {
+                    yield return (T)control;
+                }
+                foreach (T inner in Find<T>(control))
+                {
+                    yield return inner;
+                }
+            }
+        }
+    }
+}
