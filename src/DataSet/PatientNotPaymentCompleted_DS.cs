@@ -20,22 +20,6 @@ namespace ReportManager.DataSet
         public tb_PatientDataTable tb_Patient { get; }
         public tb_SummaryDataTable tb_Summary { get; }
 
-        public class tb_ClinicInfoTableDataTable : ReportTable
-        {
-            public tb_ClinicInfoTableDataTable()
-                : base("tb_ClinicInfoTable", "Logo", "ClinicName", "Address", "PhoneNumber", "Fax", "Email", "WebSite",
-                    "Province")
-            {
-                SetType("Logo", typeof(byte[]));
-            }
-
-            public void Addtb_ClinicInfoTableRow(byte[] logo, string clinicName, string address, string phoneNumber,
-                string fax, string email, string webSite, string province)
-            {
-                AddValues(logo, clinicName, address, phoneNumber, fax, email, webSite, province);
-            }
-        }
-
         // TotalAmount and Promotion are the examination charges and discounts, Receipt and
         // ReceiptPromotion what was paid and discounted on receipts.
         public class tb_PatientDataTable : ReportTable

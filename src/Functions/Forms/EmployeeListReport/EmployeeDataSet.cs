@@ -22,34 +22,6 @@ namespace ReportManager.Functions.Forms.EmployeeListReport
         public ClinicDataTable Clinic { get; }
         public EmployeeDataTable Employee { get; }
 
-        public class DateCreateDataTable : ReportTable
-        {
-            public DateCreateDataTable()
-                : base("DateCreate", "Day", "Month", "Year")
-            {
-            }
-
-            public void AddDateCreateRow(string day, string month, string year)
-            {
-                AddValues(day, month, year);
-            }
-        }
-
-        public class ClinicDataTable : ReportTable
-        {
-            public ClinicDataTable()
-                : base("Clinic", "Logo", "Address", "PhoneNumber", "Fax", "Email", "WebSite", "ClinicName")
-            {
-                SetType("Logo", typeof(byte[]));
-            }
-
-            public void AddClinicRow(byte[] logo, string address, string phoneNumber, string fax, string email,
-                string webSite, string clinicName)
-            {
-                AddValues(logo, address, phoneNumber, fax, email, webSite, clinicName);
-            }
-        }
-
         public class EmployeeDataTable : ReportTable
         {
             public EmployeeDataTable()

@@ -22,34 +22,6 @@ namespace ReportManager.Functions.Forms.PatientListReport
         public ClinicDataTable Clinic { get; }
         public PatientDataTable Patient { get; }
 
-        public class DateCreateDataTable : ReportTable
-        {
-            public DateCreateDataTable()
-                : base("DateCreate", "Day", "Month", "Year")
-            {
-            }
-
-            public void AddDateCreateRow(string day, string month, string year)
-            {
-                AddValues(day, month, year);
-            }
-        }
-
-        public class ClinicDataTable : ReportTable
-        {
-            public ClinicDataTable()
-                : base("Clinic", "Logo", "Address", "PhoneNumber", "Fax", "Email", "WebSite", "ClinicName")
-            {
-                SetType("Logo", typeof(byte[]));
-            }
-
-            public void AddClinicRow(byte[] logo, string address, string phoneNumber, string fax, string email,
-                string webSite, string clinicName)
-            {
-                AddValues(logo, address, phoneNumber, fax, email, webSite, clinicName);
-            }
-        }
-
         // Day, Month and Year are the birth-date parts, DaySep and MonthSep the separators printed
         // after them, ActsText the free-text procedures and ActsNames the named ones.
         public class PatientDataTable : ReportTable

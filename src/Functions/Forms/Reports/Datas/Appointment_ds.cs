@@ -22,22 +22,6 @@ namespace ReportManager.Functions.Forms.Reports.Datas
         public tb_CommonDataDataTable tb_CommonData { get; }
         public tb_appointmentDataTable tb_appointment { get; }
 
-        public class tb_ClinicInfoTableDataTable : ReportTable
-        {
-            public tb_ClinicInfoTableDataTable()
-                : base("tb_ClinicInfoTable", "Logo", "ClinicName", "Address", "PhoneNumber", "Fax", "Email", "WebSite",
-                    "Province")
-            {
-                SetType("Logo", typeof(byte[]));
-            }
-
-            public void Addtb_ClinicInfoTableRow(byte[] logo, string clinicName, string address, string phoneNumber,
-                string fax, string email, string webSite, string province)
-            {
-                AddValues(logo, clinicName, address, phoneNumber, fax, email, webSite, province);
-            }
-        }
-
         public class tb_CommonDataDataTable : ReportTable
         {
             public tb_CommonDataDataTable()
