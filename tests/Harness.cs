@@ -1,9 +1,11 @@
 // Test helper: runs a test on a UI thread of its own, with the stand-in server on the test data
 // and the stand-in host over the ReportManager assembly, joined as the example host joins them.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -34,57 +36,91 @@ namespace ReportManager.Tests
 
         /// <summary>
         /// Loads tests/test-data.xml, changed first by vary when given, into the stand-in server,
-        /// starts the module in a main window and runs the test; every window is closed after.
+        /// starts the module in a main window and runs the test (figures in en-US); every window is
+        /// closed after.
         /// </summary>
         public static void Run(Action<Harness> test, Func<string, string> vary = null)
         {
             Exception failure = null;
-            Thread thread = new Thread(() =>
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
-                string file = Path.GetTempFileName();
-                try
+                Work.Add(() =>
                 {
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                    string xml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-data.xml"));
-                    File.WriteAllText(file, vary == null ? xml : vary(xml));
-                    ClinicData.Load(file);
-                    Harness h = new Harness();
-                    ExMessageBox.Intercept = text => { h.Messages.Add(text); return DialogResult.OK; };
                     try
                     {
-                        h.Main = new Form();
-                        h.Main.Size = new System.Drawing.Size(1150, 800);
-                        h.Module = new PluginModule(typeof(FormSpaceHolder).Assembly);
-                        h.Module.SpaceHolder.Dock = DockStyle.Fill;
-                        h.Main.Controls.Add(h.Module.SpaceHolder);
-                        h.Main.Show();
-                        h.Pump();
-                        test(h);
+                        RunHere(test, vary);
                     }
-                    finally
+                    catch (Exception ex)
                     {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            form.Dispose();
-                        }
-                        ExMessageBox.Intercept = null;
+                        failure = ex;
                     }
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (failure != null)
             {
                 ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Every test runs on this one UI thread, as the program's windows do; Mono's WinForms hands
+        /// background results back to the first thread that made a window.
+        /// </summary>
+        private static readonly BlockingCollection<Action> Work = StartUiThread();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        private static void RunHere(Action<Harness> test, Func<string, string> vary)
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                string xml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-data.xml"));
+                File.WriteAllText(file, vary == null ? xml : vary(xml));
+                ClinicData.Load(file);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Harness h = new Harness();
+                ExMessageBox.Intercept = text => { h.Messages.Add(text); return DialogResult.OK; };
+                try
+                {
+                    h.Main = new Form();
+                    h.Main.Size = new System.Drawing.Size(1150, 800);
+                    h.Module = new PluginModule(typeof(FormSpaceHolder).Assembly);
+                    h.Module.SpaceHolder.Dock = DockStyle.Fill;
+                    h.Main.Controls.Add(h.Module.SpaceHolder);
+                    h.Main.Show();
+                    h.Pump();
+                    test(h);
+                }
+                finally
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        form.Dispose();
+                    }
+                    ExMessageBox.Intercept = null;
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 
@@ -117,6 +153,27 @@ namespace ReportManager.Tests
             Pump(() => (form = Application.OpenForms.OfType<T>().LastOrDefault()) != null && form.Visible);
             Pump();
             return form;
+        }
+
+        /// <summary>
+        /// Opens a report through its function, as its panel link does, once it has loaded.
+        /// </summary>
+        public T Open<T>(string functionId) where T : Form
+        {
+            Module.activeWithFunction(functionId);
+            return Window<T>();
+        }
+
+        /// <summary>
+        /// Selects the item of a form's combo box that shows this text.
+        /// </summary>
+        public void Choose(Control form, string combo, string text)
+        {
+            ComboBox box = Get<ComboBox>(form, combo);
+            int index = box.Items.Cast<object>().Select(box.GetItemText).ToList().IndexOf(text);
+            Assert.True(index >= 0, "no item " + text + " in " + combo);
+            box.SelectedIndex = index;
+            Pump();
         }
 
         /// <summary>
