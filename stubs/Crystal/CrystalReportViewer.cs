@@ -104,15 +104,9 @@ namespace CrystalDecisions.Windows.Forms
 
         private void ShowReport()
         {
-            List<TabPage> oldPages = new List<TabPage>();
-            foreach (TabPage page in tabs.TabPages)
+            while (tabs.TabPages.Count > 0)
             {
-                oldPages.Add(page);
-            }
-            tabs.TabPages.Clear();
-            foreach (TabPage page in oldPages)
-            {
-                page.Dispose();
+                tabs.TabPages[0].Dispose();
             }
 
             // The tab with the most rows is selected, so the rows the report computed show first.
