@@ -355,10 +355,6 @@ namespace ReportManager.Functions.Forms
                         remainValue = price - valueReceipt - valuePromotion - promotion;
                         string remainStr = "";
                         FunctionCommon.ModifyNumber(remainValue.ToString(), ref remainStr);
-                        // The row number counts every patient that passes the date filter,
-                        // including settled ones not shown, so the numbering in the report can
-                        // skip values.
-                        i += 1;
                         // Dates at or below MinValue + 2 days are treated as unset and print
                         // blank.
                         strFirstTime = ent.FirstTime > DateTime.MinValue.AddDays(2) ? ent.FirstTime.ToString("dd-MM-yyyy") : "";
@@ -367,6 +363,8 @@ namespace ReportManager.Functions.Forms
                         // and the totals.
                         if (remainValue != 0)
                         {
+                            // Only the rows that are shown are counted, so they are numbered 1..n.
+                            i += 1;
                             ds.tb_Patient.Addtb_PatientRow(i.ToString(), ent.PatientID.IntIdToString(),
                                 ent.FirstName + " " + ent.LastName, ent.Address, ent.PhoneNumber, strFirstTime,
                                  strEndTime, strPrice, strValueReceipt, remainStr, strPromotion, strValuePromotion);
