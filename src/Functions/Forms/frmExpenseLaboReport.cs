@@ -52,7 +52,7 @@ namespace ReportManager.Functions.Forms
         /// </summary>
         private EnvironmentVars envirment = EnvironmentVars.getEnvironmentVars();
         /// <summary>
-        /// Read once when the form is built. Only the Print button checks it.
+        /// Read once when the form is built. Load and the Print button check it.
         /// </summary>
         private bool isTrial = EnvironmentVars.getIsTrial();
         /// <summary>
@@ -86,6 +86,13 @@ namespace ReportManager.Functions.Forms
         {
             dtFromDate.Value = DateTime.Now;
             dtToDate.Value = DateTime.Now;
+            // Trial copies also lose the viewer's own export and print buttons, so the report can
+            // only be viewed.
+            if (isTrial)
+            {
+                rptViewerExpenseLabo.ShowExportButton = false;
+                rptViewerExpenseLabo.ShowPrintButton = false;
+            }
             this.LoadLaboSearch();
             this.SearchingExpenseLabo();
         }
