@@ -12,10 +12,12 @@ namespace ExControls
     {
         private DateTime? value;
         private bool updating;
+        private bool calendarOpen;
 
         public ExDateTimePicker()
         {
             Format = DateTimePickerFormat.Custom;
+            DropDown += delegate { calendarOpen = true; };
             ShowValue();
         }
 
@@ -66,6 +68,8 @@ namespace ExControls
             {
                 CustomFormat = " ";
             }
+            // Mono's picker does not repaint when only the format changes.
+            Invalidate();
             updating = false;
         }
 
@@ -80,12 +84,28 @@ namespace ExControls
 
         protected override void OnCloseUp(EventArgs e)
         {
-            // Picking the date already held underneath raises no ValueChanged.
+            TakePicked();
+            base.OnCloseUp(e);
+        }
+
+        // Mono never raises CloseUp: its picker takes the focus back when the calendar closes.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            if (calendarOpen)
+            {
+                TakePicked();
+            }
+            base.OnGotFocus(e);
+        }
+
+        // Picking the date already held underneath raises no ValueChanged.
+        private void TakePicked()
+        {
+            calendarOpen = false;
             if (!value.HasValue)
             {
                 Value = base.Value;
             }
-            base.OnCloseUp(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
