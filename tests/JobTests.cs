@@ -1,4 +1,4 @@
-// One short test for each job of the module, run from the stand-in host as the example host runs it.
+// Tests of the jobs that the rule tests do not run: the start, the sections, the report list, printing and the cached report.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -89,158 +89,6 @@ namespace ReportManager.Tests
         }
 
         [Fact]
-        public void StaffList_ChosenGroupListsItsEmployees()
-        {
-            Harness.Run(h =>
-            {
-                EmployeePrint form = h.Open<EmployeePrint>("RP_01");
-                Assert.Equal(4, Harness.Table(form, "Employee").Rows.Count);
-                ExComboBox group = Harness.Get<ExComboBox>(form, "cbb_group");
-                group.SelectedItem = group.Items.OfType<GroupEntity>().Single(g => g.GroupName == "Bác sĩ");
-                h.Click(form, "bt_search");
-                Assert.Equal(new[] { "Bùi Thị Mai", "Ngô Văn Khoa" }, Harness.Column(Harness.Table(form, "Employee"), "FullName"));
-            });
-        }
-
-        [Fact]
-        public void PatientList_ChosenProfessionListsItsPatients_CloseClosesTheWindow()
-        {
-            Harness.Run(h =>
-            {
-                PatientPrint form = h.Open<PatientPrint>("RP_02");
-                Assert.Equal(4, Harness.Table(form, "Patient").Rows.Count);
-                ExComboBox profession = Harness.Get<ExComboBox>(form, "cbb_profession");
-                profession.SelectedItem = profession.Items.OfType<ProfessionEntity>().Single(p => p.ProfessionName == "Giáo viên");
-                h.Click(form, "bt_search");
-                Assert.Equal(new[] { "Nguyễn Văn Toàn", "Lê Văn Sơn" }, Harness.Column(Harness.Table(form, "Patient"), "FullName"));
-                h.Click(form, "bt_Close");
-                Assert.Empty(Application.OpenForms.OfType<PatientPrint>());
-                Assert.True(form.IsDisposed);
-            });
-        }
-
-        [Fact]
-        public void PatientDebt_LoadsInBackground_ListsPatientsWithBalanceAndTotals()
-        {
-            Harness.Run(h =>
-            {
-                PatientotCompletedPayment_Form form = h.Open<PatientotCompletedPayment_Form>("RP_03");
-                CrystalReportViewer viewer = Harness.Find<CrystalReportViewer>(form).Single();
-                h.Pump(() => viewer.ReportSource != null);
-                Assert.Equal(new[] { "Nguyễn Văn Toàn", "Lê Văn Sơn" }, Harness.Column(Harness.Table(form, "tb_Patient"), "FullName"));
-                Assert.Equal(1, Harness.Table(form, "tb_Summary").Rows.Count);
-                Assert.Empty(h.Messages);
-            });
-        }
-
-        [Fact]
-        public void Salaries_ViewJune2025_OneRowPerEmployeeWithPayStatus()
-        {
-            Harness.Run(h =>
-            {
-                SalaryPrint form = h.Open<SalaryPrint>("RP_04");
-                Harness.Get<ComboBox>(form, "cbb_Month").SelectedValue = 6;
-                Harness.Get<ComboBox>(form, "cbb_Year").SelectedValue = 2025;
-                h.Click(form, "bt_View");
-                DataTable salary = Harness.Table(form, "Salary");
-                Assert.Equal(new[] { "Đỗ Văn Quản", "Bùi Thị Mai", "Ngô Văn Khoa", "Lý Thị Thu" }, Harness.Column(salary, "FullName"));
-                Assert.Equal(new[] { "Đã trả", "Chưa trả", "Chưa trả", "Chưa trả" }, Harness.Column(salary, "PayStatus"));
-                Assert.Equal("06", Harness.Table(form, "DateSalary").Rows[0]["Month"]);
-            });
-        }
-
-        [Fact]
-        public void ReceiptsExpenses_JuneReceipts_ExaminationFeesThenOtherReceiptsNumbered()
-        {
-            Harness.Run(h =>
-            {
-                frmSummarizeSpendForm form = h.Open<frmSummarizeSpendForm>("RP_05");
-                June(form, "dtFromDate", "dtToDate");
-                h.Click(form, "btSearch");
-                DataTable rows = Harness.Table(form, "tbSummarizeSpend");
-                Assert.Equal(new[] { "Thu tiền khám bệnh", "Thu tiền khám bệnh", "Thu các khoản khác" }, Harness.Column(rows, "Category"));
-                Assert.Equal(new[] { "1", "2", "3" }, Harness.Column(rows, "STT"));
-            });
-        }
-
-        [Fact]
-        public void ProceduresPerPatient_PerformedInJune()
-        {
-            Harness.Run(h =>
-            {
-                PatientReportForm form = h.Open<PatientReportForm>("RP_06");
-                ComboBox status = Harness.Get<ComboBox>(form, "cboStatusExamineAct");
-                status.SelectedItem = status.Items.OfType<StatusOfEamineAct>().Single(s => s.Value == 3);
-                June(form, "dt_StartDay", "dt_EndDay");
-                h.Click(form, "bt_in");
-                DataTable rows = Harness.Table(form, "dt_Patient");
-                Assert.Equal(new[] { "Cạo vôi", "Bọc sứ", "Chụp phim" }, Harness.Column(rows, "ActName"));
-                Assert.Equal(new[] { "Nguyễn Văn Toàn", "Nguyễn Văn Toàn", "Lê Văn Sơn" }, Harness.Column(rows, "FullName"));
-            });
-        }
-
-        [Fact]
-        public void ProceduresPerEmployee_PerformedInJuneByEachDoctor()
-        {
-            Harness.Run(h =>
-            {
-                ActEmployeeReportForm form = h.Open<ActEmployeeReportForm>("RP_07");
-                June(form, "dtp_DayTo", "dtp_DateForm");
-                h.Click(form, "bt_Search");
-                DataTable rows = Harness.Table(form, "Act_Employee");
-                Assert.Equal(new[] { "Cạo vôi", "Bọc sứ" }, Harness.Column(rows, "ActName"));
-                Assert.Equal(new[] { "Bùi Thị Mai", "Ngô Văn Khoa" }, Harness.Column(rows, "DoctorName"));
-            });
-        }
-
-        [Fact]
-        public void Appointments_JuneAppointmentsNumbered()
-        {
-            Harness.Run(h =>
-            {
-                AppointmentReportForm form = h.Open<AppointmentReportForm>("RP_08");
-                June(form, "dtp_fromDate", "dtp_toDate");
-                h.Click(form, "bt_Search");
-                DataTable rows = Harness.Table(form, "tb_appointment");
-                Assert.Equal(new[] { "Khám định kỳ", "Trám răng", "Tái khám" }, Harness.Column(rows, "Content"));
-                Assert.Equal(new[] { "1", "2", "3" }, Harness.Column(rows, "STT"));
-            });
-        }
-
-        [Fact]
-        public void LabExpenses_FirstHalfOfJune()
-        {
-            Harness.Run(h =>
-            {
-                frmExpenseLaboReport form = h.Open<frmExpenseLaboReport>("RP_09");
-                Harness.Get<CheckBox>(form, "chkDate").Checked = true;
-                June(form, "dtFromDate", "dtToDate");
-                Harness.Get<ExDateTimePicker>(form, "dtToDate").Value = new DateTime(2025, 6, 15);
-                h.Click(form, "bt_Search");
-                DataTable rows = Harness.Table(form, "tb_ExpenseLabo");
-                Assert.Equal(new[] { "Sứ Titan", "Hàm nhựa" }, Harness.Column(rows, "MaterialsName"));
-                Assert.Equal(new[] { "Labo Sao Mai", "Labo Hoàn Mỹ" }, Harness.Column(rows, "SupplierName"));
-            });
-        }
-
-        [Fact]
-        public void EventLogs_FromAdvancedLink_JuneEntriesNumbered()
-        {
-            Harness.Run(h =>
-            {
-                FormSpaceHolder panel = (FormSpaceHolder)h.Module.SpaceHolder;
-                Raise(Harness.Get<CommandLink>(panel, "fNangCao"), "OnClick", EventArgs.Empty);
-                Raise(Harness.Get<CommandLink>(panel, "bntEventLog"), "OnClick", EventArgs.Empty);
-                frmEventLogs form = h.Window<frmEventLogs>();
-                June(form, "dtFromDate", "dtToDate");
-                h.Click(form, "bt_Search");
-                DataTable rows = Harness.Table(form, "tbEventLogs");
-                Assert.Equal(new[] { "Đăng nhập", "Thêm bệnh nhân" }, Harness.Column(rows, "LogMessage"));
-                Assert.Equal(new[] { "1", "2" }, Harness.Column(rows, "STT"));
-            });
-        }
-
-        [Fact]
         public void Print_TrialRefusedWhereChecked_OtherwiseViewerPrints()
         {
             Harness.Run(h =>
@@ -312,7 +160,7 @@ namespace ReportManager.Tests
         }
 
         // Raises a control's event the way a user action does, through its protected On... method.
-        private static void Raise(Control control, string method, EventArgs e)
+        internal static void Raise(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ExControls;
+using GenericCommandLink;
 using ReportManager.Functions.Forms;
 using ReportManager.Functions.Forms.ActEmployeeListReport;
 using ReportManager.Functions.Forms.Reports;
@@ -119,6 +120,7 @@ namespace ReportManager.Tests
                 Dates(form, "dt_StartDay", "dt_EndDay", D(6, 1), D(6, 30));
                 h.Click(form, "bt_in");
                 Assert.Equal(new[] { "Cạo vôi", "Bọc sứ", "Chụp phim" }, Col(form, "dt_Patient", "ActName"));
+                Assert.Equal(new[] { "Nguyễn Văn Toàn", "Nguyễn Văn Toàn", "Lê Văn Sơn" }, Col(form, "dt_Patient", "FullName"));
                 Assert.All(Col(form, "dt_Patient", "State"), s => Assert.Equal("Đã thực hiện", s));
                 Assert.All(Col(form, "dt_Patient", "FromDate"), s => Assert.Equal("01-06-2025", s));
                 Assert.Equal(new[] { "1,300,000" }, Col(form, "dt_PriceAmoun", "TotalPrice"));
@@ -254,6 +256,7 @@ namespace ReportManager.Tests
                 Assert.Equal(new[] { "1", "2", "3" }, Col(form, "tb_appointment", "STT"));
                 Assert.Equal(new[] { "03-06-2025", "03-06-2025", "20-06-2025" }, Col(form, "tb_appointment", "Date"));
                 Assert.Equal(new[] { "09:00", "14:00", "08:00" }, Col(form, "tb_appointment", "StartTime"));
+                Assert.Equal(new[] { "Khám định kỳ", "Trám răng", "Tái khám" }, Col(form, "tb_appointment", "Content"));
                 Assert.Equal(new[] { "01-06-2025" }, Col(form, "tb_CommonData", "FromDate"));
 
                 h.Choose(form, "cbb_employee", "Bùi Thị Mai");
@@ -327,6 +330,12 @@ namespace ReportManager.Tests
                 Assert.Equal(new[] { "04-06-2025" }, Col(form, "tb_ExpenseLabo", "ExpenseDate"));
                 Assert.Equal(new[] { "2,000,000" }, Col(form, "tb_ExpenseLabo", "TotalAmount"));
                 Assert.Equal(new[] { "01-06-2025" }, Col(form, "tbHeader", "FromDate"));
+
+                h.Choose(form, "cboLaboSearch", "");
+                Harness.Get<ExDateTimePicker>(form, "dtToDate").Value = D(6, 15);
+                h.Click(form, "bt_Search");
+                Assert.Equal(new[] { "Sứ Titan", "Hàm nhựa" }, Col(form, "tb_ExpenseLabo", "MaterialsName"));
+                Assert.Equal(new[] { "Labo Sao Mai", "Labo Hoàn Mỹ" }, Col(form, "tb_ExpenseLabo", "SupplierName"));
                 Assert.Empty(h.Messages);
             });
         }
@@ -359,11 +368,14 @@ namespace ReportManager.Tests
         }
 
         [Fact]
-        public void EventLogs_BetweenDatesNumbered_AllWhenDateBoxUnticked()
+        public void EventLogs_FromAdvancedLink_BetweenDatesNumbered_AllWhenDateBoxUnticked()
         {
             Harness.Run(h =>
             {
-                frmEventLogs form = h.Open<frmEventLogs>("RP_10");
+                Control panel = h.Module.SpaceHolder;
+                JobTests.Raise(Harness.Get<CommandLink>(panel, "fNangCao"), "OnClick", EventArgs.Empty);
+                JobTests.Raise(Harness.Get<CommandLink>(panel, "bntEventLog"), "OnClick", EventArgs.Empty);
+                frmEventLogs form = h.Window<frmEventLogs>();
                 Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "1", "2" }, Col(form, "tbEventLogs", "STT"));
@@ -388,8 +400,11 @@ namespace ReportManager.Tests
             {
                 h.Click(h.Open<frmSummarizeSpendForm>("RP_05"), "bt_Print");
                 h.Click(h.Open<PatientReportForm>("RP_06"), "bt_Print");
-                h.Click(h.Open<frmExpenseLaboReport>("RP_09"), "bt_Print");
+                frmExpenseLaboReport labo = h.Open<frmExpenseLaboReport>("RP_09");
+                h.Click(labo, "bt_Print");
                 Assert.Equal(3, h.Messages.Count);
+                // Nor does the viewer's own toolbar offer to print.
+                Assert.False(Harness.Find<ToolStrip>(labo).Single().Visible);
                 Assert.All(h.Messages, m => Assert.StartsWith("Bản Trial không cho phép bạn in", m));
             });
         }

@@ -138,6 +138,9 @@ namespace ReportManager.Tests
                 SetText(form, "txt_patientName", "tran thi hong");
                 Assert.Equal(new[] { Hong }, Search(h, form, "bt_search", "Patient", "FullName"));
                 Assert.Empty(h.Messages);
+                h.Click(form, "bt_Close");
+                Assert.Empty(Application.OpenForms.OfType<PatientPrint>());
+                Assert.True(form.IsDisposed);
             });
         }
 
@@ -237,12 +240,13 @@ namespace ReportManager.Tests
             // Toàn's receipt carries a 50,000 discount: 1,500,000 - 1,000,000 - 50,000 - 100,000 = 350,000.
             RunDebts((h, form) =>
             {
-                // Hồng and Lan (the last patient) are settled: no rows, not in the totals, no blank row.
+                // Hồng and Lan (the last patient) are settled: no rows, not in the totals, no blank row,
+                // and the rows shown are numbered 1..n.
                 Assert.Equal(new[]
                 {
-                    "000001|Nguyễn Văn Toàn|02-06-2025|10-06-2025|1,500,000|1,000,000|100,000|50,000|350,000",
-                    "000003|Lê Văn Sơn|12-06-2025|12-06-2025|300,000|0|0|0|300,000",
-                }, Rows(form, "tb_Patient", "PatientID", "FullName", "FirstTime", "EndTime", "TotalAmount", "Receipt",
+                    "1|000001|Nguyễn Văn Toàn|02-06-2025|10-06-2025|1,500,000|1,000,000|100,000|50,000|350,000",
+                    "2|000003|Lê Văn Sơn|12-06-2025|12-06-2025|300,000|0|0|0|300,000",
+                }, Rows(form, "tb_Patient", "STT", "PatientID", "FullName", "FirstTime", "EndTime", "TotalAmount", "Receipt",
                     "Promotion", "ReceiptPromotion", "Remain"));
                 Assert.Equal(new[] { "1,800,000|1,000,000|100,000|50,000|650,000" }, Rows(form, "tb_Summary",
                     "TotalAmount", "TotalReceipt", "TotalPromotion", "TotalReceiptPromotion", "TotalRemain"));
