@@ -57,7 +57,7 @@ namespace ISevicesLib.Factories.ImplementFactories
 
         public IList<ExaminationEntity> SelectExaminationByPatient(int patientId, bool option)
         {
-            return Data.Examinations.FindAll(e => e.PatientID == patientId);
+            return SelectAllExaminationByPatientID(patientId);
         }
 
         public IList<ExaminationEntity> SelectAllExaminationByPatientID(int patientId)
@@ -121,9 +121,14 @@ namespace ISevicesLib.Factories.ImplementFactories
                 .OrderBy(s => s.Year * 12 + s.Month).LastOrDefault();
         }
 
+        private static SalaryEntity Salary(EmployeeEntity employee, int month, int year)
+        {
+            return Data.Salaries.Find(s => s.EmployeeID == employee.Id && s.Month == month && s.Year == year);
+        }
+
         public SalaryEntity SelectSalaryById_Month_Year(EmployeeEntity employee, int month, int year)
         {
-            SalaryEntity salary = Data.Salaries.Find(s => s.EmployeeID == employee.Id && s.Month == month && s.Year == year);
+            SalaryEntity salary = Salary(employee, month, year);
             if (salary != null)
             {
                 salary.SallaryTotal = SalaryByDateTime(employee, month, year)
@@ -135,7 +140,7 @@ namespace ISevicesLib.Factories.ImplementFactories
         // The month's salary for the days worked.
         public decimal SalaryByDateTime(EmployeeEntity employee, int month, int year)
         {
-            SalaryEntity salary = Data.Salaries.Find(s => s.EmployeeID == employee.Id && s.Month == month && s.Year == year);
+            SalaryEntity salary = Salary(employee, month, year);
             if (salary == null)
             {
                 return 0;
