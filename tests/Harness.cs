@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using BaseImplementModule.Commons;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
+using ExControls;
 using ISevicesLib.Factories.ImplementFactories;
 using SupportLibrary.Forms;
 using Xunit;
@@ -217,6 +218,24 @@ namespace ReportManager.Tests
         public static List<string> Column(DataTable table, string column)
         {
             return table.Rows.Cast<DataRow>().Select(row => Convert.ToString(row[column])).ToList();
+        }
+
+        /// <summary>
+        /// Sets a form's pair of date boxes.
+        /// </summary>
+        public static void Dates(Form form, string from, string to, DateTime? start, DateTime? end)
+        {
+            Get<ExDateTimePicker>(form, from).Value = start;
+            Get<ExDateTimePicker>(form, to).Value = end;
+        }
+
+        /// <summary>
+        /// Raises a control's event the way a user action does, through its protected On... method.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
         }
 
         public static IEnumerable<T> Find<T>(Control parent) where T : Control

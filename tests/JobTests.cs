@@ -2,21 +2,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using CrystalDecisions.Windows.Forms;
-using Entities;
-using Entities.Commons;
-using ExControls;
 using GenericCommandLink;
 using ReportManager.Functions.Forms;
 using ReportManager.Functions.Forms.ActEmployeeListReport;
 using ReportManager.Functions.Forms.EmployeeListReport;
 using ReportManager.Functions.Forms.PatientListReport;
-using ReportManager.Functions.Forms.Reports;
 using ReportManager.Functions.Forms.SalaryEmployee;
 using ReportManager.Report;
 using Xunit;
@@ -49,7 +42,7 @@ namespace ReportManager.Tests
                 FormSpaceHolder panel = (FormSpaceHolder)h.Module.SpaceHolder;
                 CommandLink basic = Harness.Get<CommandLink>(panel, "fCoBan");
                 CommandLink advanced = Harness.Get<CommandLink>(panel, "fNangCao");
-                Raise(advanced, "OnClick", EventArgs.Empty);
+                Harness.Raise(advanced, "OnClick", EventArgs.Empty);
                 h.Pump();
                 Assert.Equal("MD_08_02", h.Module.ActiveFunction.FunctionID);
                 Assert.Equal(new[] { "bntEventLog" }, VisibleBodyLinks(panel));
@@ -58,7 +51,7 @@ namespace ReportManager.Tests
                 Assert.True(advanced.IsActive);
                 Assert.False(basic.IsActive);
 
-                Raise(basic, "OnClick", EventArgs.Empty);
+                Harness.Raise(basic, "OnClick", EventArgs.Empty);
                 h.Pump();
                 Assert.Equal("MD_08_01", h.Module.ActiveFunction.FunctionID);
                 Assert.Equal(9, VisibleBodyLinks(panel).Count);
@@ -75,13 +68,13 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 ListView view = ReportList(h, "RP_02");
-                Raise(view, "OnDoubleClick", EventArgs.Empty);
+                Harness.Raise(view, "OnDoubleClick", EventArgs.Empty);
                 Assert.NotNull(h.Window<PatientPrint>());
             });
             Harness.Run(h =>
             {
                 ListView view = ReportList(h, "RP_01");
-                Raise(view, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+                Harness.Raise(view, "OnKeyUp", new KeyEventArgs(Keys.Enter));
                 h.Pump();
                 Assert.Equal(new[] { "Bạn không có quyền xem báo cáo" }, h.Messages);
                 Assert.Empty(Application.OpenForms.OfType<EmployeePrint>());
@@ -98,7 +91,7 @@ namespace ReportManager.Tests
                 Assert.Equal(new[] { "Bản Trial không cho phép bạn in" }, h.Messages);
 
                 ActEmployeeReportForm acts = h.Open<ActEmployeeReportForm>("RP_07");
-                June(acts, "dtp_DayTo", "dtp_DateForm");
+                Harness.Dates(acts, "dtp_DayTo", "dtp_DateForm", new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
                 h.Click(acts, "bt_Search");
                 string printed = Printed(h, acts, "bt_Print");
                 Assert.Contains("[Act_Employee]", printed);
@@ -150,20 +143,6 @@ namespace ReportManager.Tests
                 Console.SetOut(original);
             }
             return output.ToString();
-        }
-
-        // Sets the form's date range to June 2025.
-        private static void June(Form form, string from, string to)
-        {
-            Harness.Get<ExDateTimePicker>(form, from).Value = new DateTime(2025, 6, 1);
-            Harness.Get<ExDateTimePicker>(form, to).Value = new DateTime(2025, 6, 30);
-        }
-
-        // Raises a control's event the way a user action does, through its protected On... method.
-        internal static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
         }
 
         private static List<string> VisibleBodyLinks(FormSpaceHolder panel)

@@ -22,7 +22,7 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 frmSummarizeSpendForm form = h.Open<frmSummarizeSpendForm>("RP_05");
-                Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
+                Harness.Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
                 h.Choose(form, "cboLoaiThuChi", "Thu");
                 h.Click(form, "btSearch");
                 Assert.Equal(new[] { "1", "2", "3" }, Col(form, "tbSummarizeSpend", "STT"));
@@ -57,7 +57,7 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 frmSummarizeSpendForm form = h.Open<frmSummarizeSpendForm>("RP_05");
-                Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
+                Harness.Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
                 h.Choose(form, "cboLoaiThuChi", "Chi");
                 h.Click(form, "btSearch");
                 Assert.Equal(new[] { "1", "2" }, Col(form, "tbSummarizeSpend", "STT"));
@@ -88,7 +88,7 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 frmSummarizeSpendForm form = h.Open<frmSummarizeSpendForm>("RP_05");
-                Dates(form, "dtFromDate", "dtToDate", null, null);
+                Harness.Dates(form, "dtFromDate", "dtToDate", null, null);
                 h.Choose(form, "cboLoaiThuChi", "Thu");
                 h.Click(form, "btSearch");
                 Assert.Equal(new[] { "1", "2", "3", "4" }, Col(form, "tbSummarizeSpend", "STT"));
@@ -96,7 +96,7 @@ namespace ReportManager.Tests
                 Assert.Equal(new[] { "400,000", "1,200,000", "2,200,000", "2,400,000" }, Col(form, "tbSummarizeSpend", "RunningTotal"));
                 Assert.All(Col(form, "tbSummarizeSpend", "FromDate"), t => Assert.Equal("", t));
 
-                Dates(form, "dtFromDate", "dtToDate", D(7, 1), D(7, 31));
+                Harness.Dates(form, "dtFromDate", "dtToDate", D(7, 1), D(7, 31));
                 h.Choose(form, "cboLoaiThuChi", "Chi");
                 h.Click(form, "btSearch");
                 Assert.Equal(new[] { "" }, Col(form, "tbSummarizeSpend", "STT"));
@@ -117,7 +117,7 @@ namespace ReportManager.Tests
                 Assert.Equal(new[] { "3,000,000" }, Col(form, "dt_PriceAmoun", "TotalPrice"));
 
                 h.Choose(form, "cboStatusExamineAct", "Đã thực hiện");
-                Dates(form, "dt_StartDay", "dt_EndDay", D(6, 1), D(6, 30));
+                Harness.Dates(form, "dt_StartDay", "dt_EndDay", D(6, 1), D(6, 30));
                 h.Click(form, "bt_in");
                 Assert.Equal(new[] { "Cạo vôi", "Bọc sứ", "Chụp phim" }, Col(form, "dt_Patient", "ActName"));
                 Assert.Equal(new[] { "Nguyễn Văn Toàn", "Nguyễn Văn Toàn", "Lê Văn Sơn" }, Col(form, "dt_Patient", "FullName"));
@@ -222,7 +222,7 @@ namespace ReportManager.Tests
             {
                 ActEmployeeReportForm form = h.Open<ActEmployeeReportForm>("RP_07");
                 // dtp_DayTo is the left (start) picker, dtp_DateForm the right (end) one.
-                Dates(form, "dtp_DayTo", "dtp_DateForm", D(6, 2), D(6, 30));
+                Harness.Dates(form, "dtp_DayTo", "dtp_DateForm", D(6, 2), D(6, 30));
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "1", "2" }, Col(form, "Act_Employee", "STT"));
                 Assert.Equal(new[] { "Bùi Thị Mai", "Ngô Văn Khoa" }, Col(form, "Act_Employee", "DoctorName"));
@@ -237,7 +237,7 @@ namespace ReportManager.Tests
 
                 // Only Sơn's act, which has no procedure, was performed that day.
                 h.Choose(form, "cbb_Employee", "");
-                Dates(form, "dtp_DayTo", "dtp_DateForm", D(6, 12), D(6, 12));
+                Harness.Dates(form, "dtp_DayTo", "dtp_DateForm", D(6, 12), D(6, 12));
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "" }, Col(form, "Act_Employee", "STT"));
                 Assert.Equal(new[] { "0" }, Col(form, "PriceAmoun", "TotalMoney"));
@@ -251,7 +251,7 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 AppointmentReportForm form = h.Open<AppointmentReportForm>("RP_08");
-                Dates(form, "dtp_fromDate", "dtp_toDate", D(6, 1), D(6, 30));
+                Harness.Dates(form, "dtp_fromDate", "dtp_toDate", D(6, 1), D(6, 30));
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "1", "2", "3" }, Col(form, "tb_appointment", "STT"));
                 Assert.Equal(new[] { "03-06-2025", "03-06-2025", "20-06-2025" }, Col(form, "tb_appointment", "Date"));
@@ -287,7 +287,7 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 AppointmentReportForm form = h.Open<AppointmentReportForm>("RP_08");
-                Dates(form, "dtp_fromDate", "dtp_toDate", null, null);
+                Harness.Dates(form, "dtp_fromDate", "dtp_toDate", null, null);
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "1", "2", "3", "4" }, Col(form, "tb_appointment", "STT"));
                 Assert.Equal(new[] { "" }, Col(form, "tb_CommonData", "FromDate"));
@@ -325,7 +325,7 @@ namespace ReportManager.Tests
 
                 h.Choose(form, "cboMaterialLaboSearch", "");
                 Harness.Get<CheckBox>(form, "chkDate").Checked = true;
-                Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 10));
+                Harness.Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 10));
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "04-06-2025" }, Col(form, "tb_ExpenseLabo", "ExpenseDate"));
                 Assert.Equal(new[] { "2,000,000" }, Col(form, "tb_ExpenseLabo", "TotalAmount"));
@@ -347,7 +347,7 @@ namespace ReportManager.Tests
             {
                 frmExpenseLaboReport form = h.Open<frmExpenseLaboReport>("RP_09");
                 Harness.Get<CheckBox>(form, "chkDate").Checked = true;
-                Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
+                Harness.Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
                 h.Choose(form, "cboLaboSearch", "Labo Mới");
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "Labo Mới" }, Col(form, "tb_ExpenseLabo", "SupplierName"));
@@ -373,10 +373,10 @@ namespace ReportManager.Tests
             Harness.Run(h =>
             {
                 Control panel = h.Module.SpaceHolder;
-                JobTests.Raise(Harness.Get<CommandLink>(panel, "fNangCao"), "OnClick", EventArgs.Empty);
-                JobTests.Raise(Harness.Get<CommandLink>(panel, "bntEventLog"), "OnClick", EventArgs.Empty);
+                Harness.Raise(Harness.Get<CommandLink>(panel, "fNangCao"), "OnClick", EventArgs.Empty);
+                Harness.Raise(Harness.Get<CommandLink>(panel, "bntEventLog"), "OnClick", EventArgs.Empty);
                 frmEventLogs form = h.Window<frmEventLogs>();
-                Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
+                Harness.Dates(form, "dtFromDate", "dtToDate", D(6, 1), D(6, 30));
                 h.Click(form, "bt_Search");
                 Assert.Equal(new[] { "1", "2" }, Col(form, "tbEventLogs", "STT"));
                 Assert.Equal(new[] { "quan", "mai" }, Col(form, "tbEventLogs", "LogUser"));
@@ -429,12 +429,6 @@ namespace ReportManager.Tests
                 h.Click(form, button);
             }
             Assert.False(modal, "a modal message box was shown");
-        }
-
-        private static void Dates(Form form, string from, string to, DateTime? start, DateTime? end)
-        {
-            Harness.Get<ExDateTimePicker>(form, from).Value = start;
-            Harness.Get<ExDateTimePicker>(form, to).Value = end;
         }
 
         private static DateTime D(int month, int day)
