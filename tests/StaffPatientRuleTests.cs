@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.Windows.Forms;
 using ExControls;
+using ISevicesLib.Factories.ImplementFactories;
 using ReportManager.Functions.Forms;
 using ReportManager.Functions.Forms.EmployeeListReport;
 using ReportManager.Functions.Forms.PatientListReport;
@@ -294,6 +295,15 @@ namespace ReportManager.Tests
                 lastVisit.Value = null;
                 Assert.Equal(new[] { "" }, Debtors(h, form));
                 Assert.Equal(new[] { "Ngày chưa đến khám lại không được phép trống .!" }, h.Messages);
+
+                // A load that fails on the server shows its error, and searching is open again.
+                ClinicData.Current.Patients = null;
+                h.Click(form, "bt_Search");
+                h.Pump(() => h.Messages.Count == 2);
+                Assert.StartsWith("Đã xảy ra lỗi", h.Messages[1]);
+                h.Pump();
+                Assert.True(Harness.Get<Button>(form, "bt_Search").Enabled);
+                Assert.True(lastVisit.Enabled);
             });
         }
 

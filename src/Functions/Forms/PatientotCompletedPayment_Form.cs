@@ -261,6 +261,8 @@ namespace ReportManager.Functions.Forms
             if (e.State == ExecuteStates.VIOLATIONS)
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(e.Exception.InnerException), "Đa Khoa Số", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                setLoadingState(false);
+                EnableControl(true);
                 return;
             }
 
@@ -411,8 +413,8 @@ namespace ReportManager.Functions.Forms
             {
                 ExMessageBox.Show(e.Exception.Message);
             }
-            // Reached on the normal and other non-violation paths; this is where the controls
-            // disabled in createReport are re-enabled.
+            // Reached on the normal and other non-violation paths; the controls disabled in
+            // createReport are re-enabled here, and on the violation path above.
             setLoadingState(false);
             EnableControl(true);
             dtp_LastVisit.TabIndex = 0;
