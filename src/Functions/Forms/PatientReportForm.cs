@@ -224,7 +224,7 @@ namespace ReportManager.Functions.Forms
                 month = DateTime.Now.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                    if (!(Convert.ToInt32(DateTime.Now.Month.ToString()) > 2))
+                    if (!(Convert.ToInt32(DateTime.Now.Month.ToString()) > 9))
                     {
                         month = "0" + month;
                     }
@@ -433,7 +433,7 @@ namespace ReportManager.Functions.Forms
                 month = DateTime.Now.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                    if (!(Convert.ToInt32(DateTime.Now.Month.ToString()) > 2))
+                    if (!(Convert.ToInt32(DateTime.Now.Month.ToString()) > 9))
                     {
                         month = "0" + month;
                     }

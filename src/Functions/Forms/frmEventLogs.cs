@@ -152,7 +152,7 @@ namespace ReportManager.Functions.Forms
                 month = DateTime.Now.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) <= 2)
+                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) > 2)
                     {
                         month = "0" + month;
                     }

@@ -194,7 +194,7 @@ namespace ReportManager.Functions.Forms
                 _OnMonth = DateTime.Now.Month.ToString();
                 if (_OnMonth.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) <= 2)
+                    if (Convert.ToInt32(DateTime.Now.Year.ToString()) > 2)
                     {
                         _OnMonth = "0" + _OnMonth;
                     }

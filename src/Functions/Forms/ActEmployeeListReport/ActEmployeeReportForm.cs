@@ -157,7 +157,7 @@ namespace ReportManager.Functions.Forms.ActEmployeeListReport
             monthCreate = DateTime.Now.Month.ToString();
             if (monthCreate.Trim().Length == 1)
             {
-                if (Convert.ToInt32(DateTime.Now.Year.ToString()) <= 2)
+                if (Convert.ToInt32(DateTime.Now.Year.ToString()) > 2)
                 {
                     monthCreate = "0" + monthCreate;
                 }
