@@ -365,8 +365,8 @@ namespace ReportManager
 
         /// <summary>
         /// Only functions whose Tag is a CommandLink, meaning the two section functions tagged in
-        /// Init, reach the visibility reset. Activating either section, including the advanced one,
-        /// therefore also restores the basic layout through this handler.
+        /// Init, reach the visibility switch. Activating a section by any route shows its layout:
+        /// the event log link alone for the advanced one, the basic links for the other.
         /// </summary>
         private void Module_OnActiveFunction(object sender, EventArgs e)
         {
@@ -377,16 +377,17 @@ namespace ReportManager
                 if (tag != null)
                 {
                     tag.setActive(true);
-                    this.bntEventLog.Visible = false;
-                    this.bangLuongNV.Visible = true;
-                    this.bntChiVatLieu.Visible = true;
-                    this.bntDsNhanVien.Visible = true;
-                    this.bntThuChi.Visible = true;
-                    this.bntBaoCaoLichHen.Visible = true;
-                    this.dsBenhNhan.Visible = true;
-                    this.TTcuaBN.Visible = true;
-                    this.TTtheoNV.Visible = true;
-                    this.CongNoBN.Visible = true;
+                    bool advanced = tag == this.fNangCao;
+                    this.bntEventLog.Visible = advanced;
+                    this.bangLuongNV.Visible = !advanced;
+                    this.bntChiVatLieu.Visible = !advanced;
+                    this.bntDsNhanVien.Visible = !advanced;
+                    this.bntThuChi.Visible = !advanced;
+                    this.bntBaoCaoLichHen.Visible = !advanced;
+                    this.dsBenhNhan.Visible = !advanced;
+                    this.TTcuaBN.Visible = !advanced;
+                    this.TTtheoNV.Visible = !advanced;
+                    this.CongNoBN.Visible = !advanced;
                 }
             }
         }
