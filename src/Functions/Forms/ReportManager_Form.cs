@@ -114,10 +114,12 @@ namespace ReportManager.Functions.Forms
                     // than through Module.Show, so this menu stays blocked until they close.
                     AppointmentReportForm ARFrom = new AppointmentReportForm();
                     ARFrom.ShowDialog();
+                    ARFrom.Dispose();
                     break;
                 case "RP_09":
                     frmExpenseLaboReport frmErp = new frmExpenseLaboReport();
                     frmErp.ShowDialog();
+                    frmErp.Dispose();
                     break;
                 default:
                     break;
