@@ -221,9 +221,8 @@ namespace ReportManager.Functions.Forms
                     anh.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
 
-                // GetBuffer returns the stream's whole internal array, which can be longer than
-                // the saved image.
-                ds.tbHeader.AddtbHeaderRow(stream.GetBuffer()
+                // ToArray gives only the bytes of the saved image.
+                ds.tbHeader.AddtbHeaderRow(stream.ToArray()
                                                         , envirment.ClinicInfo.Address.ToString()
                                                         , envirment.ClinicInfo.PhoneNumber.ToString()
                                                         , envirment.ClinicInfo.Fax.ToString()
@@ -311,11 +310,11 @@ namespace ReportManager.Functions.Forms
 
                                     _NguoiPhatSinh = "Chi lương nhân viên";
                                     IList<PayrollEntity> list = serv.SelectAllPayrollOfEmployee(listThu[i].EmployeePerform);
+                                    _NguoiBenhNhan = "";
                                     if (list != null)
                                     {
                                         // An empty payroll list makes list[0] throw. The catch
-                                        // swallows it, so _NguoiBenhNhan keeps the value from the
-                                        // previous row, or stays empty on the first row.
+                                        // swallows it, so _NguoiBenhNhan stays empty for this row.
                                         try
                                         {
                                             _NguoiBenhNhan = list[0].Description.ToString();
@@ -395,10 +394,11 @@ namespace ReportManager.Functions.Forms
                                     // Looks up the other-spending record that belongs to this
                                     // entry. Only the first name found is used.
                                     IList<OtherReceiving_SpendingEntity> list = serv.SelectAllOtherReceving_SpendingINbyReceiptExpenseId(listChi[i].Id);
+                                    _NguoiBenhNhan = "";
                                     if (list != null)
                                     {
                                         // An empty lookup throws on list[0] and is swallowed, so
-                                        // the previous row's name stays in _NguoiBenhNhan.
+                                        // _NguoiBenhNhan stays empty for this row.
                                         try
                                         {
                                             _NguoiBenhNhan = list[0].Name.ToString();
@@ -468,6 +468,7 @@ namespace ReportManager.Functions.Forms
 
                                 _NguoiPhatSinh = "Chi lương nhân viên";
                                 IList<PayrollEntity> list = serv.SelectAllPayrollOfEmployee(listThu[i].EmployeePerform);
+                                _NguoiBenhNhan = "";
                                 if (list != null)
                                 {
                                     try
@@ -511,6 +512,7 @@ namespace ReportManager.Functions.Forms
 
                                 _NguoiPhatSinh = "Chi các khoản khác";
                                 IList<OtherReceiving_SpendingEntity> list = serv.SelectAllOtherReceving_SpendingINbyReceiptExpenseId(listChi[i].Id);
+                                _NguoiBenhNhan = "";
                                 if (list != null)
                                 {
                                     try
@@ -605,8 +607,9 @@ namespace ReportManager.Functions.Forms
                                     Recever = "Bệnh nhân";
 
                                     _NguoiPhatSinh = "Thu tiền khám bệnh";
+									_NguoiBenhNhan = "";
 									// A null Description throws here and is swallowed, and the
-									// previous row's text is kept.
+									// row's text stays empty.
 									try
                                     {
 										_NguoiBenhNhan = listThuTienKham[i].Description.ToString();
@@ -674,6 +677,7 @@ namespace ReportManager.Functions.Forms
                                     // The receipt branch uses the OUT lookup, while the expense
                                     // branch uses the IN lookup.
                                     IList<OtherReceiving_SpendingEntity> list = serv.SelectAllOtherReceving_SpendingOUTbyReceiptExpenseId(listChiLuong[i].Id);
+                                    _NguoiBenhNhan = "";
                                     if (list != null)
                                     {
                                         try
@@ -744,6 +748,7 @@ namespace ReportManager.Functions.Forms
                                 Recever = "Người trả";
 
                                 _NguoiPhatSinh = "Thu tiền khám bệnh";
+                                _NguoiBenhNhan = "";
                                 try
                                 {
                                     _NguoiBenhNhan = listThuTienKham[i].Description.ToString();
@@ -785,6 +790,7 @@ namespace ReportManager.Functions.Forms
 
                                 _NguoiPhatSinh = "Thu các khoản khác";
                                 IList<OtherReceiving_SpendingEntity> list = serv.SelectAllOtherReceving_SpendingOUTbyReceiptExpenseId(listChiLuong[i].Id);
+                                _NguoiBenhNhan = "";
                                 if (list != null)
                                 {
                                     try
