@@ -288,7 +288,7 @@ namespace ReportManager.Functions.Forms
                     clinicLogo.Save(ms, ImageFormat.Png);
 
                     dsPatient.dt_Clinic.Adddt_ClinicRow("", clinicInfo.ClinicName,
-                                                        ms.GetBuffer(), clinicInfo.Address,
+                                                        ms.ToArray(), clinicInfo.Address,
                                                         clinicInfo.PhoneNumber, clinicInfo.Fax,
                                                         clinicInfo.Email,
                                                         clinicInfo.WebSite, clinicInfo.Province,
@@ -463,7 +463,7 @@ namespace ReportManager.Functions.Forms
                     clinicLogo.Save(ms, ImageFormat.Png);
 
                     dsPatient.dt_Clinic.Adddt_ClinicRow("", clinicInfo.ClinicName,
-                                                        ms.GetBuffer(), clinicInfo.Address,
+                                                        ms.ToArray(), clinicInfo.Address,
                                                         clinicInfo.PhoneNumber, clinicInfo.Fax,
                                                         clinicInfo.Email,
                                                         clinicInfo.WebSite, clinicInfo.Province,

@@ -282,13 +282,13 @@ namespace ReportManager.Functions.Forms
 
                 PatientNotPaymentCompleted_DS ds = new PatientNotPaymentCompleted_DS();
 
-                // The logo is written as PNG bytes; GetBuffer returns the whole internal buffer,
-                // which can be longer than the image written.
+                // The logo is written as PNG bytes; ToArray gives only the bytes of the image
+                // written.
                 if (img != null)
                 {
                     MemoryStream stream = new MemoryStream();
                     img.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                    ds.tb_ClinicInfoTable.Addtb_ClinicInfoTableRow(stream.GetBuffer(), clinicInfo.ClinicName, clinicInfo.Address,
+                    ds.tb_ClinicInfoTable.Addtb_ClinicInfoTableRow(stream.ToArray(), clinicInfo.ClinicName, clinicInfo.Address,
                             clinicInfo.PhoneNumber, clinicInfo.Fax, clinicInfo.Email, clinicInfo.WebSite, clinicInfo.Province);
                 }
                 else
@@ -444,7 +444,7 @@ namespace ReportManager.Functions.Forms
                     img.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
 
                     PatientNotPaymentCompleted_DS ds = new PatientNotPaymentCompleted_DS();
-                    ds.tb_ClinicInfoTable.Addtb_ClinicInfoTableRow(stream.GetBuffer(), clinicInfo.ClinicName, clinicInfo.Address,
+                    ds.tb_ClinicInfoTable.Addtb_ClinicInfoTableRow(stream.ToArray(), clinicInfo.ClinicName, clinicInfo.Address,
                             clinicInfo.PhoneNumber, clinicInfo.Fax, clinicInfo.Email, clinicInfo.WebSite, clinicInfo.Province);
                     if (list_Patient != null)
                     {

@@ -174,13 +174,13 @@ namespace ReportManager.Functions.Forms
                 // set; otherwise both range fields are empty strings.
                 if (this.chkDate.Checked && this.dtFromDate.Value != null && this.dtToDate.Value != null)
                 {
-                    ds.tbHeader.AddtbHeaderRow(ms.GetBuffer(), envVar.ClinicInfo.Address.ToString(), envVar.ClinicInfo.PhoneNumber.ToString()
+                    ds.tbHeader.AddtbHeaderRow(ms.ToArray(), envVar.ClinicInfo.Address.ToString(), envVar.ClinicInfo.PhoneNumber.ToString()
                  , envVar.ClinicInfo.Fax.ToString(), envVar.ClinicInfo.Email.ToString(), envVar.ClinicInfo.WebSite.ToString()
                  , envVar.ClinicInfo.ClinicName.ToString(), day.ToString(), month.ToString(), year.ToString(), fromDate, toDate);
                 }
                 else
                 {
-                    ds.tbHeader.AddtbHeaderRow(ms.GetBuffer(), envVar.ClinicInfo.Address.ToString(), envVar.ClinicInfo.PhoneNumber.ToString()
+                    ds.tbHeader.AddtbHeaderRow(ms.ToArray(), envVar.ClinicInfo.Address.ToString(), envVar.ClinicInfo.PhoneNumber.ToString()
                  , envVar.ClinicInfo.Fax.ToString(), envVar.ClinicInfo.Email.ToString(), envVar.ClinicInfo.WebSite.ToString()
                  , envVar.ClinicInfo.ClinicName.ToString(), day.ToString(), month.ToString(), year.ToString(), "", "");
                 }

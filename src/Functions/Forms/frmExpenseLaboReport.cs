@@ -595,8 +595,7 @@ namespace ReportManager.Functions.Forms
                 System.Drawing.Image logo = envirment.ClinicInfo.Logo;
 
                 // With no logo, the stream stays empty and the header gets an empty image buffer.
-                // GetBuffer returns the stream's whole internal array, which can be longer than
-                // the bytes written.
+                // ToArray gives only the bytes written.
                 MemoryStream stream = new MemoryStream();
                 if (logo != null)
                 {
@@ -613,7 +612,7 @@ namespace ReportManager.Functions.Forms
                 if (chkDate.Checked == true && dtFromDate.Value.HasValue && dtToDate.Value.HasValue)
                 {
                     ds.tbHeader.AddtbHeaderRow(
-                                           stream.GetBuffer(),
+                                           stream.ToArray(),
                                            envirment.ClinicInfo.Address.ToString(),
                                            envirment.ClinicInfo.PhoneNumber.ToString(),
                                            envirment.ClinicInfo.Fax.ToString(),
@@ -625,7 +624,7 @@ namespace ReportManager.Functions.Forms
                 else
                 {
                     ds.tbHeader.AddtbHeaderRow(
-                                           stream.GetBuffer(),
+                                           stream.ToArray(),
                                            envirment.ClinicInfo.Address.ToString(),
                                            envirment.ClinicInfo.PhoneNumber.ToString(),
                                            envirment.ClinicInfo.Fax.ToString(),

@@ -180,7 +180,7 @@ namespace ReportManager.Functions.Forms.ActEmployeeListReport
                     ms = new MemoryStream();
                 }
                 dsPrint.Surgery.AddSurgeryRow(cInfo.ClinicName, cInfo.Address, cInfo.PhoneNumber, cInfo.Fax, cInfo.Email, cInfo.WebSite
-               , ms.GetBuffer(), cInfo.Province, dayCreate, monthCreate, yearCreate);
+               , ms.ToArray(), cInfo.Province, dayCreate, monthCreate, yearCreate);
             }
             else
             {

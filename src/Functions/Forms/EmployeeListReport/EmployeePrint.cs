@@ -120,9 +120,9 @@ namespace ReportManager.Functions.Forms.EmployeeListReport
             {
                 pic.Save(memStream, System.Drawing.Imaging.ImageFormat.Bmp);
             }
-            // GetBuffer returns the stream's whole internal array, which can be longer than the
-            // saved bitmap. Every clinic field is ToString()'d, so a null one throws here.
-            ds.Clinic.AddClinicRow(memStream.GetBuffer(),
+            // ToArray gives only the bytes of the saved bitmap. Every clinic field is
+            // ToString()'d, so a null one throws here.
+            ds.Clinic.AddClinicRow(memStream.ToArray(),
                                           envirment.ClinicInfo.Address.ToString(),
                                           envirment.ClinicInfo.PhoneNumber.ToString(),
                                           envirment.ClinicInfo.Fax.ToString(),

@@ -143,9 +143,9 @@ namespace ReportManager.Functions.Forms.PatientListReport
 
 
             // The logo is saved as BMP into a memory stream; with no logo the stream stays empty
-            // and the clinic row gets an empty image buffer. GetBuffer returns the stream's
-            // internal array, which can be longer than the bytes written.
-            paSet.Clinic.AddClinicRow(ms.GetBuffer(),
+            // and the clinic row gets an empty image buffer. ToArray gives only the bytes
+            // written.
+            paSet.Clinic.AddClinicRow(ms.ToArray(),
                 envirment.ClinicInfo.Address.ToString(),
                 envirment.ClinicInfo.PhoneNumber.ToString(),
                 envirment.ClinicInfo.Fax.ToString(),

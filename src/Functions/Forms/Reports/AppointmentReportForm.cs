@@ -220,7 +220,7 @@ namespace ReportManager.Functions.Forms.Reports
         {
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-            return ms.GetBuffer();
+            return ms.ToArray();
         }
 
         public AppointmentReportForm()

@@ -72,7 +72,7 @@ namespace ReportManager.Functions.Forms.SalaryEmployee
 
             sa_dataset.Clinic.Clear();            
             sa_dataset.Clinic.AddClinicRow(
-                stream.GetBuffer(),
+                stream.ToArray(),
                 envirment.ClinicInfo.Address.ToString(),
                 envirment.ClinicInfo.PhoneNumber.ToString(),
                 envirment.ClinicInfo.Fax.ToString(),
